@@ -1,0 +1,9 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Ad request, given to LoadAd of a banner or an interstitial.
+    /// </summary>
+    public class AdRequest
+    {
+    }
+}
