@@ -49,6 +49,7 @@ public static class Program
 	/// Arguments: the number of frames to run, then the best score to save beforehand, if any.
 	public static void Main (string[] args)
 	{
+		int frames = int.Parse (args [0]);
 		if (args.Length > 1)
 			PlayerPrefs.SetInt ("highscore", int.Parse (args [1]));
 		spawnDanger spawner = BuildScene ();
@@ -56,7 +57,7 @@ public static class Program
 		Console.WriteLine (GameObject.Find ("Canvas").GetComponentsInChildren<Text> () [4].text);
 		spawner.StartGame ();
 		Console.WriteLine ("Animator: " + spawner.pauseMenuPanel.GetComponent<Animator> ().stateName);
-		for (int frame = 1; frame <= int.Parse (args [0]); frame++)
+		for (int frame = 1; frame <= frames; frame++)
 			foreach (GameObject hazard in Frame (spawner))
 				Console.WriteLine (frame + " " + hazard.name + " " + hazard.transform.position);
 	}
