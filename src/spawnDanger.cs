@@ -84,7 +84,7 @@ public class spawnDanger : MonoBehaviour
 		}
 	}
 
-	void RandomPosition2(float _xMin, float _xMax, float _yMin, float _yMax, float _zMin, float _zMax)
+	void RandomLanePositions(float _xMin, float _xMax, float _yMin, float _yMax, float _zMin, float _zMax)
 	{
 		// Random.Range with equal int bounds returns that bound, so these six values are fixed x
 		// lanes.
@@ -150,7 +150,7 @@ public class spawnDanger : MonoBehaviour
 			timeElapsed += Time.deltaTime;
 			if (timeElapsed - prevTime > _spawnSeconds)
 			{
-					RandomPosition2(xMin, xMax, yMin, yMax, zMin, zMax);
+					RandomLanePositions(xMin, xMax, yMin, yMax, zMin, zMax);
 
 					ArrayList positions = new ArrayList();
 					positions.Add(pos1);
