@@ -88,24 +88,24 @@ public class spawnDanger : MonoBehaviour
 	{
 		// Random.Range with equal int bounds returns that bound, so these six values are fixed x
 		// lanes.
-		float x = Random.Range (-90,-90);
-		float y = Random.Range (-55,-55);
-		float z = Random.Range (-20,-20);
+		float lane1 = Random.Range (-90,-90);
+		float lane2 = Random.Range (-55,-55);
+		float lane3 = Random.Range (-20,-20);
 
-		float w = Random.Range (15,15);
-		float l = Random.Range (50,50);
-		float c = Random.Range (85,85);
+		float lane4 = Random.Range (15,15);
+		float lane5 = Random.Range (50,50);
+		float lane6 = Random.Range (85,85);
 
 		float _y = Random.Range (_yMin, _yMax);
 		float _z = Random.Range (_zMin, _zMax);
 
-		 pos1 = new Vector3 (x, _y, _z);
-		 pos2 = new Vector3 (y, _y, _z);
-		 pos3 = new Vector3 (z, _y, _z);
+		 pos1 = new Vector3 (lane1, _y, _z);
+		 pos2 = new Vector3 (lane2, _y, _z);
+		 pos3 = new Vector3 (lane3, _y, _z);
 
-		 pos4 = new Vector3 (w, _y, _z);
-		 pos5 = new Vector3 (l, _y, _z);
-		 pos6 = new Vector3 (c, _y, _z);
+		 pos4 = new Vector3 (lane4, _y, _z);
+		 pos5 = new Vector3 (lane5, _y, _z);
+		 pos6 = new Vector3 (lane6, _y, _z);
 		
 	}
 	void RandomPosition(float _xMin, float _xMax, float _yMin, float _yMax, float _zMin, float _zMax)
