@@ -15,6 +15,8 @@ namespace GoogleMobileAds.Common
 
         void FireAdClosing();
 
-        void FireAdClosed(); void FireAdLeftApplication();
+        void FireAdClosed();
+
+        void FireAdLeftApplication();
     }
 }
